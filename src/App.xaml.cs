@@ -1,0 +1,11 @@
+using System.Windows;
+
+namespace WpfApplication9
+{
+    /// <summary>
+    /// App
+    /// </summary>
+    public partial class App : Application
+    {
+    }
+}
