@@ -25,7 +25,7 @@ namespace WpfApplication9
 
         public void SerializeToXML(Person obj)
         {
-            Person person = new Person();
+            Person person = obj;
             
             PropertyDemo.SelectedObject = person;
             // XmlSerializer writes only public read/write members, so Name is saved and the
@@ -53,17 +53,11 @@ namespace WpfApplication9
 
         private void PropertyDemo_SelectedObjectChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            Person person = new Person();
-            
-             PropertyDemo.SelectedObject = person;
         }
 
         private void button_Click(object sender, RoutedEventArgs e)
         {           
-            Person person = new Person
-            {
-
-            };
+            Person person = (Person)PropertyDemo.SelectedObject;
             
             SerializeToXML(person);
 
