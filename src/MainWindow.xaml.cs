@@ -41,7 +41,13 @@ namespace WpfApplication9
         {
             
             XmlSerializer serializer = new XmlSerializer(typeof(Person));
-            StreamReader reader = new StreamReader(@"D:\PersonInfo.xml");
+            // Before the first save there is no file to read, so the grid keeps its person.
+            if (!File.Exists(@"D:\PersonInfo.xml"))
+            {
+                MessageBox.Show(@"D:\PersonInfo.xml does not exist yet: serialize a person first.");
+                return;
+            }
+            using StreamReader reader = new StreamReader(@"D:\PersonInfo.xml");
             // The cast requires the file's root element to match Person; other content makes
             // Deserialize throw.
             Person p = (Person)serializer.Deserialize(reader);
