@@ -80,7 +80,7 @@ namespace WpfApplication9
     }
 
     [Serializable]
-    [TypeConverter(typeof(ExpandableObjects))]
+    [TypeConverter(typeof(ExpandableObjectConverter))]
     public class Person
     {
         /// <summary>

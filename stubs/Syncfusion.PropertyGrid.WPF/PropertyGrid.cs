@@ -62,11 +62,4 @@ namespace Syncfusion.Windows.PropertyGrid
             }
         }
     }
-
-    /// <summary>
-    /// Expands an object into its properties.
-    /// </summary>
-    public class ExpandableObjects : ExpandableObjectConverter
-    {
-    }
 }
