@@ -17,15 +17,13 @@ namespace WpfApplication9
         public MainWindow()
         {
             InitializeComponent();
-            Person person = new Person();
-            PropertyDemo.SelectedObject = person;
+            PropertyDemo.SelectedObject = new Person();
         }
 
         public object SelectedObject { get; set; }  
 
-        public void SerializeToXML(Person obj)
+        public void SerializeToXML(Person person)
         {
-            Person person = obj;
             
             PropertyDemo.SelectedObject = person;
             // XmlSerializer writes only public read/write members, so Name is saved and the
@@ -63,9 +61,8 @@ namespace WpfApplication9
 
         private void button_Click(object sender, RoutedEventArgs e)
         {           
-            Person person = (Person)PropertyDemo.SelectedObject;
             
-            SerializeToXML(person);
+            SerializeToXML((Person)PropertyDemo.SelectedObject);
 
           
         }
@@ -73,8 +70,7 @@ namespace WpfApplication9
 
         private void button1_Click(object sender, RoutedEventArgs e)
         {
-            Person person = new Person();
-            DesrializeFromXML(person);
+            DesrializeFromXML(new Person());
         }
         
     }
