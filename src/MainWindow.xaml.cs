@@ -38,13 +38,13 @@ namespace WpfApplication9
         public void DesrializeFromXML(Person obj)
         {
             
-            XmlSerializer serializer = new XmlSerializer(typeof(Person));
             // Before the first save there is no file to read, so the grid keeps its person.
             if (!File.Exists(@"D:\PersonInfo.xml"))
             {
                 MessageBox.Show(@"D:\PersonInfo.xml does not exist yet: serialize a person first.");
                 return;
             }
+            XmlSerializer serializer = new XmlSerializer(typeof(Person));
             using StreamReader reader = new StreamReader(@"D:\PersonInfo.xml");
             // The cast requires the file's root element to match Person; other content makes
             // Deserialize throw.
